@@ -15,6 +15,8 @@ check() # the scene, then each line it must print
 untouched="sprite: midground-lights, animator: True"
 check title-screen "Plugin enabled" "sprite: midground-lights-modified, animator: False"
 check options "$untouched"
+echo other-sprite > out/minecraft_bed_midground
+check title-screen "Sprite not found in AssetBundle!" "$untouched"
 rm out/minecraft_bed_midground
 check title-screen "Failed to load AssetBundle." "$untouched"
 echo "$pass passed, $fail failed"

@@ -32,7 +32,6 @@ public class Plugin : BaseUnityPlugin
             }
 
             var newAsset = bundle.LoadAsset<Sprite>("midground-lights-modified");
-            // A missing sprite logs nothing; the bundle is still unloaded below.
             if (newAsset)
             {
                 var go = GameObject.Find("background-canvas/background/midground");
@@ -60,6 +59,10 @@ public class Plugin : BaseUnityPlugin
                     Debug.LogError("Target GameObject not found!");
                 }
             }
+            else
+            {
+                Debug.LogError("Sprite not found in AssetBundle!");
+            }
 
             // Unload(false) frees the bundle's file data but keeps loaded assets alive, so the
             // sprite just assigned stays valid. Passing true would destroy it and blank the layer.
@@ -69,9 +72,11 @@ public class Plugin : BaseUnityPlugin
     void OnEnable()
     {
         Debug.Log("Plugin enabled");
-        // Subscribed in OnEnable with no matching unsubscribe, so each enable adds another
-        // handler.
         SceneManager.sceneLoaded += OnSceneLoaded;
+    }
+    void OnDisable()
+    {
+        SceneManager.sceneLoaded -= OnSceneLoaded;
     }
 }
 public static class PluginInfo
